@@ -298,7 +298,7 @@ namespace AxSuperGridViewLib
         }
         
         /// <summary>
-        /// The five flags from here to DeleteEnabled are independent COM properties. The wrapper
+        /// The six flags from here to DeleteEnabled are independent COM properties. The wrapper
         /// does not tie them to whether Undo, Copy and the rest actually run.
         /// </summary>
         [DispId(30)]
