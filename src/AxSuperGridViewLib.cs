@@ -868,17 +868,15 @@ namespace AxSuperGridViewLib
         
         public virtual void ItemSelected(int nObjID)
         {
-            _DSuperGridViewEvents_ItemSelectedEvent e = new _DSuperGridViewEvents_ItemSelectedEvent(nObjID);
             // The sender is the wrapper control, not the COM object, so handlers can cast it to
             // AxSuperGridView.
-            parent.RaiseOnItemSelected(parent, e);
+            parent.RaiseOnItemSelected(parent, new _DSuperGridViewEvents_ItemSelectedEvent(nObjID));
         }
         
         public virtual void ItemDbClick(int nObjID)
         {
-            _DSuperGridViewEvents_ItemDbClickEvent e = new _DSuperGridViewEvents_ItemDbClickEvent(nObjID);
             // The sender is the wrapper control here too.
-            parent.RaiseOnItemDbClick(parent, e);
+            parent.RaiseOnItemDbClick(parent, new _DSuperGridViewEvents_ItemDbClickEvent(nObjID));
         }
     }
 }
