@@ -81,7 +81,7 @@ namespace SuperGridViewLib
 
         private SortedSet<int> selected = new SortedSet<int>();
 
-        private List<object[]> kept = new List<object[]>();
+        private List<object[]> clipboard = new List<object[]>();
 
         private Stack<List<object[]>> undo = new Stack<List<object[]>>();
 
@@ -265,7 +265,7 @@ namespace SuperGridViewLib
         {
             if (this.CopyEnabled)
             {
-                this.kept = this.Rows(this.selected);
+                this.clipboard = this.Rows(this.selected);
             }
         }
 
@@ -281,7 +281,7 @@ namespace SuperGridViewLib
         {
             if (this.CutEnabled && !this.ReadOnly)
             {
-                this.kept = this.Rows(this.selected);
+                this.clipboard = this.Rows(this.selected);
                 this.Edit(this.RemoveSelected);
             }
         }
@@ -290,7 +290,7 @@ namespace SuperGridViewLib
         {
             if (this.PasteEnabled && !this.ReadOnly)
             {
-                this.Edit(() => this.kept.ForEach(values => this.table.Rows.Add(values)));
+                this.Edit(() => this.clipboard.ForEach(values => this.table.Rows.Add(values)));
             }
         }
 
